@@ -1,0 +1,52 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+
+namespace map1
+{
+	public class help_selectarea : ChildWindow
+	{
+		internal Grid LayoutRoot;
+
+		internal Button OKButton;
+
+		internal Image image1;
+
+		private bool _contentLoaded;
+
+		public help_selectarea()
+		{
+			this.InitializeComponent();
+		}
+
+		private void OKButton_Click(object sender, RoutedEventArgs e)
+		{
+			// Setting DialogResult closes the child window and hands true back to whoever opened
+			// it.
+			this.DialogResult = new bool?(true);
+		}
+
+		private void CancelButton_Click(object sender, RoutedEventArgs e)
+		{
+			this.DialogResult = new bool?(false);
+		}
+
+		/// <summary>
+		/// The flag makes the XAML load and field lookups run once only.
+		/// </summary>
+		[System.Diagnostics.DebuggerNonUserCode]
+		public void InitializeComponent()
+		{
+			bool flag = this._contentLoaded;
+			if (!flag)
+			{
+				this._contentLoaded = true;
+				Application.LoadComponent(this, new Uri("/MapClient;component/childwindows/help_selectarea.xaml", UriKind.Relative));
+				this.LayoutRoot = (Grid)base.FindName("LayoutRoot");
+				this.OKButton = (Button)base.FindName("OKButton");
+				this.image1 = (Image)base.FindName("image1");
+			}
+		}
+	}
+}
