@@ -1,4 +1,4 @@
-namespace MapClient {
+namespace map1 {
     using System;
     using System.Net;
     using System.Windows;
@@ -184,7 +184,7 @@ namespace MapClient {
             statePoly_NM.Stroke = new SolidColorBrush(Colors.Yellow);
             statePoly_NM.StrokeThickness = 0.5;
             statePoly_NM.Opacity = 0.3;
-            statePoly_NM.Locations = loc_nevada;
+            statePoly_NM.Locations = loc_newmexico;
             statePoly_NM.Name = "NM";
             mapDG.Children.Add(statePoly_NM);
 
@@ -193,7 +193,7 @@ namespace MapClient {
             statePoly_NV.Stroke = new SolidColorBrush(Colors.Yellow);
             statePoly_NV.StrokeThickness = 0.5;
             statePoly_NV.Opacity = 0.3;
-            statePoly_NV.Locations = loc_newmexico;
+            statePoly_NV.Locations = loc_nevada;
             statePoly_NV.Name = "NV";
             mapDG.Children.Add(statePoly_NV);
 
@@ -627,6 +627,7 @@ namespace MapClient {
                             keywordvalue = rr.ReadElementContentAsString();
                             ParentItem = new TreeViewItem();
                             ParentItem.Header = keywordvalue;
+                            MainItem.Items.Add(ParentItem);
                         } else if (rr.Name == "Image") {
                             if (rr.MoveToFirstAttribute()) {
                                 imgvalue = rr.Value;
@@ -637,7 +638,6 @@ namespace MapClient {
                         TreeViewItem item = new TreeViewItem();
                         item.Header = imgvalue;
                         item.Tag = DescriptionValue;
-                        // Keyword items are created but never attached to MainItem in this code.
                         if (!(null == ParentItem)) ParentItem.Items.Add(item);
                     }
                 }
@@ -1506,7 +1506,7 @@ namespace MapClient {
                         readrlt.varName = avarName;
                         readrlt.valType = avaluetype;
                         readrlt.dataType = adataType;
-                        readrlt.un = Aunits;
+                        readrlt.Unit = Aunits;
                         readrlt.nDatavalue = ndataValue;
                         // The dateTime attribute has to be read before ReadInnerXml moves the
                         // reader past this element, or GetAttribute would look at the following
@@ -1651,79 +1651,79 @@ namespace MapClient {
             foreach (RadioButton ra in sprb1.Children) {
 
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb1 = ra.Name.ToString();
+                    surveyResponse.RadioButton1 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb2.Children) {
 
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb2 = ra.Name.ToString();
+                    surveyResponse.RadioButton2 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb3.Children) {
 
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb3 = ra.Name.ToString();
+                    surveyResponse.RadioButton3 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb4.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb4 = ra.Name.ToString();
+                    surveyResponse.RadioButton4 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb5.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb5 = ra.Name.ToString();
+                    surveyResponse.RadioButton5 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb6.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb6 = ra.Name.ToString();
+                    surveyResponse.RadioButton6 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb7.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb7 = ra.Name.ToString();
+                    surveyResponse.RadioButton7 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb8.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb8 = ra.Name.ToString();
+                    surveyResponse.RadioButton8 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb9.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb9 = ra.Name.ToString();
+                    surveyResponse.RadioButton9 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb10.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb10 = ra.Name.ToString();
+                    surveyResponse.RadioButton10 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb11.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb11 = ra.Name.ToString();
+                    surveyResponse.RadioButton11 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb12.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb12 = ra.Name.ToString();
+                    surveyResponse.RadioButton12 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb13.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb13 = ra.Name.ToString();
+                    surveyResponse.RadioButton13 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb14.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb14 = ra.Name.ToString();
+                    surveyResponse.RadioButton14 = ra.Name.ToString();
                 }
             }
             foreach (RadioButton ra in sprb15.Children) {
                 if (ra.IsChecked == true) {
-                    surveyResponse.rb15 = ra.Name.ToString();
+                    surveyResponse.RadioButton15 = ra.Name.ToString();
                 }
             }
             if (textGivenname.Text != "") {
@@ -1750,21 +1750,21 @@ namespace MapClient {
                 SOAPstr.Append("?givenname=" + HttpUtility.UrlEncode((surveyResponse.givenname)));
                 SOAPstr.Append("&emailid=" + HttpUtility.UrlEncode((surveyResponse.emailid)));
                 // Unanswered questions are null at this point and are sent as empty values.
-                SOAPstr.Append("&rb1=" + HttpUtility.UrlEncode((surveyResponse.rb1)));
-                SOAPstr.Append("&rb2=" + HttpUtility.UrlEncode((surveyResponse.rb2)));
-                SOAPstr.Append("&rb3=" + HttpUtility.UrlEncode((surveyResponse.rb3)));
-                SOAPstr.Append("&rb4=" + HttpUtility.UrlEncode((surveyResponse.rb4)));
-                SOAPstr.Append("&rb5=" + HttpUtility.UrlEncode((surveyResponse.rb5)));
-                SOAPstr.Append("&rb6=" + HttpUtility.UrlEncode((surveyResponse.rb6)));
-                SOAPstr.Append("&rb7=" + HttpUtility.UrlEncode((surveyResponse.rb7)));
-                SOAPstr.Append("&rb8=" + HttpUtility.UrlEncode((surveyResponse.rb8)));
-                SOAPstr.Append("&rb9=" + HttpUtility.UrlEncode((surveyResponse.rb9)));
-                SOAPstr.Append("&rb10=" + HttpUtility.UrlEncode((surveyResponse.rb10)));
-                SOAPstr.Append("&rb11=" + HttpUtility.UrlEncode((surveyResponse.rb11)));
-                SOAPstr.Append("&rb12=" + HttpUtility.UrlEncode((surveyResponse.rb12)));
-                SOAPstr.Append("&rb13=" + HttpUtility.UrlEncode((surveyResponse.rb13)));
-                SOAPstr.Append("&rb14=" + HttpUtility.UrlEncode((surveyResponse.rb14)));
-                SOAPstr.Append("&rb15=" + HttpUtility.UrlEncode((surveyResponse.rb15)));
+                SOAPstr.Append("&rb1=" + HttpUtility.UrlEncode((surveyResponse.RadioButton1)));
+                SOAPstr.Append("&rb2=" + HttpUtility.UrlEncode((surveyResponse.RadioButton2)));
+                SOAPstr.Append("&rb3=" + HttpUtility.UrlEncode((surveyResponse.RadioButton3)));
+                SOAPstr.Append("&rb4=" + HttpUtility.UrlEncode((surveyResponse.RadioButton4)));
+                SOAPstr.Append("&rb5=" + HttpUtility.UrlEncode((surveyResponse.RadioButton5)));
+                SOAPstr.Append("&rb6=" + HttpUtility.UrlEncode((surveyResponse.RadioButton6)));
+                SOAPstr.Append("&rb7=" + HttpUtility.UrlEncode((surveyResponse.RadioButton7)));
+                SOAPstr.Append("&rb8=" + HttpUtility.UrlEncode((surveyResponse.RadioButton8)));
+                SOAPstr.Append("&rb9=" + HttpUtility.UrlEncode((surveyResponse.RadioButton9)));
+                SOAPstr.Append("&rb10=" + HttpUtility.UrlEncode((surveyResponse.RadioButton10)));
+                SOAPstr.Append("&rb11=" + HttpUtility.UrlEncode((surveyResponse.RadioButton11)));
+                SOAPstr.Append("&rb12=" + HttpUtility.UrlEncode((surveyResponse.RadioButton12)));
+                SOAPstr.Append("&rb13=" + HttpUtility.UrlEncode((surveyResponse.RadioButton13)));
+                SOAPstr.Append("&rb14=" + HttpUtility.UrlEncode((surveyResponse.RadioButton14)));
+                SOAPstr.Append("&rb15=" + HttpUtility.UrlEncode((surveyResponse.RadioButton15)));
                 HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(SOAPstr.ToString());
                 // The response is received but not read. The thank-you window opens without
                 // waiting for it.
