@@ -55,7 +55,7 @@ namespace Microsoft.Maps.MapControl
 
         public Location ViewportPointToLocation(Point viewportPoint)
         {
-            return new Location(90 - viewportPoint.Y * 180 / ViewportHeight, viewportPoint.X * 360 / ViewportWidth - 180);
+            return new Location(Math.Round(90 - viewportPoint.Y * 180 / ViewportHeight, 9), Math.Round(viewportPoint.X * 360 / ViewportWidth - 180, 9));
         }
 
         public Point LocationToViewportPoint(Location location)

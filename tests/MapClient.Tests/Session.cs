@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using CatalogServer;
+using Microsoft.AspNetCore.Builder;
 using System.Threading;
 using SilverlightHost;
 using Xunit;
@@ -9,6 +12,29 @@ using Xunit;
 
 namespace MapClient.Tests
 {
+    /// <summary>The catalog stand-in, in-process on a free loopback port, with a copy of its data
+    /// set; the proxy setting points the program at it.</summary>
+    public static class Server
+    {
+        private static WebApplication app;
+        public static string Url, DataDir;
+
+        public static void Ensure()
+        {
+            if (app == null)
+            {
+                DataDir = Path.Combine(Path.GetTempPath(), "catalog-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(DataDir);
+                foreach (var f in Directory.GetFiles(Path.Combine(Session.Root, "stubs/CatalogServer/data"), "*.tsv"))
+                    if (!f.EndsWith("survey_responses.tsv")) File.Copy(f, Path.Combine(DataDir, Path.GetFileName(f)));
+                app = Catalog.Create(new[] { "--urls", "http://127.0.0.1:0", "--data", DataDir });
+                app.StartAsync().Wait();
+                Url = app.Urls.First();
+            }
+            WebRequest.DefaultWebProxy = new WebProxy(Url);
+        }
+    }
+
     /// <summary>The program started as the host starts it; commands typed as a user types them.</summary>
     public class Session : IDisposable
     {
@@ -19,6 +45,7 @@ namespace MapClient.Tests
 
         public Session()
         {
+            Server.Ensure();
             Console.SetOut(output);
             Host = Host.Start(Path.Combine(Root, "001_map1/web"));
         }
