@@ -28,6 +28,7 @@ namespace map1 {
     using System.Reflection;
     using System.Windows.Data;
     using System.ComponentModel;
+    using System.Windows.Controls.DataVisualization.Charting;
 
     public partial class MainPage : UserControl {
 
@@ -1276,6 +1277,15 @@ namespace map1 {
         }
 
 
+        private void btnDownload_Click(object sender, RoutedEventArgs e) {
+            cwT = new childwindowTrial();
+            cwT.dgProgressReport.ItemsSource = getTargetSeriesDG;
+            cwT.Show();
+            if (!bwdownload.IsBusy) {
+                bwdownload.RunWorkerAsync();
+            }
+        }
+
         private void bwdownload_ProgressChanged(object sender, ProgressChangedEventArgs e) {
 
         }
@@ -1444,8 +1454,7 @@ namespace map1 {
                     datagridIndexTable.ItemsSource = readresultDGIndex;
                     datagridGraphIndex.ItemsSource = readresultDGIndex;
 
-                    // cwT is only assigned outside this file's shown code. If it is null here, the
-                    // exception is raised on the UI thread, not in the try above.
+                    // cwT is the progress window btnDownload_Click opened for this download.
                     cwT.Close();
                 });
 
@@ -1608,6 +1617,21 @@ namespace map1 {
                         }
                     }
                 }
+            }
+        }
+
+        private void datagridGraphIndex_MouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
+            // Plots the downloaded values of the picked series, those of its network, site and variable.
+            readresultIndex index = datagridGraphIndex.SelectedItem as readresultIndex;
+            if (index != null) {
+                List<datasourceGraph> points = new List<datasourceGraph>();
+                foreach (readResult r in readresultDG) {
+                    if (r.networkCode == index.Network_Code && r.siteCode == index.Site_Code && r.varName == index.Var_Name) {
+                        points.Add(new datasourceGraph() { siteNameG = r.siteName, networkCodeG = r.networkCode, siteCodeG = r.siteCode, varNameG = r.varName, valuedateTimeG = r.valuedateTime, mainValueG = r.mainValue });
+                    }
+                }
+                timeseriesGraph.Series.Clear();
+                timeseriesGraph.Series.Add(new LineSeries() { ItemsSource = points, IndependentValuePath = "valuedateTimeG", DependentValuePath = "mainValueG", Title = index.Site_Name + " " + index.Var_Name });
             }
         }
 
