@@ -179,7 +179,7 @@ namespace System.Windows.Threading
             if (CheckAccess()) { a(); return; }
             using (var done = new ManualResetEventSlim())
             {
-                queue.Add(() => { try { a(); } finally { done.Set(); } });
+                queue.Add(() => { try { a(); } catch (Exception ex) { Application.ReportUnhandled(ex); } finally { done.Set(); } });
                 done.Wait();
             }
         }

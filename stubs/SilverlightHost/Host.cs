@@ -57,6 +57,7 @@ namespace SilverlightHost
                 if (Console.IsInputRedirected) Console.WriteLine("> " + line);
                 host.Execute(line);
             }
+            Dispatcher.Current.Invoke(() => { });
             return 0;
         }
 
@@ -81,6 +82,8 @@ namespace SilverlightHost
                 try { Run(words, line); }
                 catch (HostException ex) { Console.WriteLine("host: " + ex.Message); }
             });
+            // What the command queued on the UI thread runs before the next command.
+            Dispatcher.Current.Invoke(() => { });
         }
 
         private void Run(string[] words, string line)
