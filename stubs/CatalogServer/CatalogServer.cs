@@ -1,5 +1,6 @@
 // Stand-in for the catalog's web site (www.datacatalog.example): answers the catalog search, the
-// values download and the survey from the data set in its data folder. Bound to 127.0.0.1 and
+// values download and the survey from the data set in its data folder (WaterOneFlow.cs: its SOAP
+// service). Bound to 127.0.0.1 and
 // reached through the ordinary proxy setting (it takes absolute-form request targets).
 using System;
 using System.Collections.Generic;
@@ -25,13 +26,13 @@ namespace CatalogServer
             app.Run();
         }
 
-        /// <summary>The server, from the usual arguments (--urls) and --data FOLDER (default: ./data).</summary>
+        /// <summary>The server, from the usual arguments (--urls) and --data FOLDER (default: data, beside the content root).</summary>
         public static WebApplication Create(string[] args)
         {
             var builder = WebApplication.CreateBuilder(args);
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
             var app = builder.Build();
-            string data = Path.GetFullPath(builder.Configuration["data"] ?? "data");
+            string data = Path.Combine(builder.Environment.ContentRootPath, builder.Configuration["data"] ?? "data");
             var series = ReadTsv(Path.Combine(data, "series.tsv"));
             var values = ReadTsv(Path.Combine(data, "values.tsv"));
 
@@ -51,6 +52,7 @@ namespace CatalogServer
                 lock (series) File.AppendAllText(Path.Combine(data, "survey_responses.tsv"), string.Join("\t", fields) + "\n");
                 return Results.Text("Thank you");
             });
+            WaterOneFlow.Map(app, series, values);
             return app;
         }
 
