@@ -101,8 +101,8 @@ namespace MapClient.Tests
             {
                 Choose(s, "Discharge");
                 s.Run("click btnRunSearch");
-                string count = s.WaitFor("lblSearchResult", "Data Series Found:2");
-                Assert.DoesNotContain("disabled", s.Run("show LayoutRoot") + s.Run("show btnRunSearch"));
+                s.WaitFor("lblSearchResult", "Data Series Found:2");
+                Assert.True(((System.Windows.Controls.Control)s.Host.Page).IsEnabled);
                 string rows = s.Run("show dgSeriesList");
                 Assert.Contains("[0] DV | http://www.datacatalog.example/DV/cuahsi_1_0.asmx?WSDL | DV:13206000 | DV:00060 | Discharge |", rows);
                 Assert.Contains("[1] DV | http://www.datacatalog.example/DV/cuahsi_1_0.asmx?WSDL | DV:10348000 |", rows);
@@ -158,6 +158,7 @@ namespace MapClient.Tests
                     var worker = (System.ComponentModel.BackgroundWorker)s.Host.Page.GetType()
                         .GetField("bw", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s.Host.Page);
                     Assert.True(worker.CancellationPending);
+                    Assert.False(((System.Windows.Controls.Control)s.Host.Page).IsEnabled);
                 }
             }
             finally { silent.Stop(); }
