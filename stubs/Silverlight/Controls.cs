@@ -52,20 +52,7 @@ namespace System.Windows.Controls
         }
     }
 
-    public class UserControl : Control
-    {
-        private UIElement content;
-        public UIElement Content
-        {
-            get { return content; }
-            set
-            {
-                content = value;
-                var fe = value as FrameworkElement;
-                if (fe != null) fe.Parent = this;
-            }
-        }
-    }
+    public class UserControl : ContentControl { }
 
     public class Panel : FrameworkElement
     {

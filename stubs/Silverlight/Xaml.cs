@@ -102,7 +102,6 @@ namespace System.Windows
                 if (child is FrameworkElement) ((FrameworkElement)child).Parent = (FrameworkElement)parent;
             }
             else if (parent is ContentControl) ((ContentControl)parent).Content = child;
-            else if (parent is UserControl) ((UserControl)parent).Content = (UIElement)child;
         }
 
         private static void SetMember(object target, string name, string value, object component)
