@@ -84,20 +84,18 @@ namespace System.Windows.Controls
             {
                 if (text == value) return;
                 text = value ?? "";
-                TextChanged?.Invoke(this, new TextChangedEventArgs { OriginalSource = this });
+                TextChanged?.Invoke(this, new TextChangedEventArgs());
             }
         }
-        public int SelectionStart { get; private set; }
-        public int SelectionLength { get; private set; }
         public event EventHandler<TextChangedEventArgs> TextChanged;
-        public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
+        public void Select(int start, int length) { }
     }
 
     public class ButtonBase : ContentControl
     {
         public event RoutedEventHandler Click;
         /// <summary>A click as the user makes it.</summary>
-        public virtual void PerformClick() { Click?.Invoke(this, new RoutedEventArgs { OriginalSource = this }); }
+        public virtual void PerformClick() { Click?.Invoke(this, new RoutedEventArgs()); }
     }
 
     public class Button : ButtonBase { }
@@ -119,7 +117,7 @@ namespace System.Windows.Controls
                 OnToggled();
                 PushBinding("IsChecked", value);
                 var handler = value == true ? Checked : Unchecked;
-                handler?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+                handler?.Invoke(this, new RoutedEventArgs());
             }
         }
 
@@ -160,7 +158,6 @@ namespace System.Windows.Controls
         protected override void InsertItem(int index, object item) { base.InsertItem(index, item); Changed(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Changed(); }
         protected override void ClearItems() { base.ClearItems(); Changed(); }
-        protected override void SetItem(int index, object item) { base.SetItem(index, item); Changed(); }
         private void Changed() { if (!Refreshing) owner.OnItemsChanged(); }
     }
 
@@ -238,7 +235,7 @@ namespace System.Windows.Controls
                 int index = value >= 0 && value < Items.Count ? value : -1;
                 if (index == selectedIndex) return;
                 selectedIndex = index;
-                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs { OriginalSource = this });
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
             }
         }
 
@@ -276,7 +273,7 @@ namespace System.Windows.Controls
             {
                 if (selectedDate == value) return;
                 selectedDate = value;
-                SelectedDateChanged?.Invoke(this, new SelectionChangedEventArgs { OriginalSource = this });
+                SelectedDateChanged?.Invoke(this, new SelectionChangedEventArgs());
             }
         }
 
@@ -288,8 +285,6 @@ namespace System.Windows.Controls
 
     public class DataGridRow : Control
     {
-        public object Item { get; internal set; }
-
         public static DataGridRow GetRowContainingElement(FrameworkElement element)
         {
             for (DependencyObject e = element; e != null; e = (e as FrameworkElement)?.Parent)
@@ -308,7 +303,7 @@ namespace System.Windows.Controls
             var bound = this as DataGridBoundColumn;
             var text = new TextBlock { Text = bound == null ? "" : DataGrid.CellText(item, bound.Binding.Path.Path) };
             var cell = new DataGridCell { Content = text };
-            cell.Parent = new DataGridRow { Item = item, DataContext = item };
+            cell.Parent = new DataGridRow { DataContext = item };
             return text;
         }
     }
@@ -328,7 +323,7 @@ namespace System.Windows.Controls
         public DataGrid()
         {
             var selected = new ObservableCollection<object>();
-            selected.CollectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs { OriginalSource = this });
+            selected.CollectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
             SelectedItems = selected;
         }
 
@@ -366,8 +361,6 @@ namespace System.Windows.Controls
 
     public class ChildWindow : ContentControl
     {
-        public string Title { get; set; }
-
         public bool? DialogResult
         {
             get { return dialogResult; }

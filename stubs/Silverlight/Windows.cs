@@ -24,10 +24,7 @@ namespace System.Windows
         public double Left, Top, Right, Bottom;
     }
 
-    public class RoutedEventArgs : EventArgs
-    {
-        public object OriginalSource { get; set; }
-    }
+    public class RoutedEventArgs : EventArgs { }
 
     public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
 
@@ -40,10 +37,7 @@ namespace System.Windows
         public bool Handled { get; set; }
     }
 
-    public class Style
-    {
-        public Type TargetType { get; set; }
-    }
+    public class Style { }
 
     public class ResourceDictionary : Dictionary<object, object>
     {
@@ -78,8 +72,6 @@ namespace System.Windows
         public object Tag { get; set; }
         public Style Style { get; set; }
         public Thickness Margin { get; set; }
-        public double Width { get; set; }
-        public double Height { get; set; }
         public DependencyObject Parent { get; internal set; }
         public object ToolTip { get; internal set; }
         public event RoutedEventHandler Loaded;
@@ -97,7 +89,7 @@ namespace System.Windows
             return null;
         }
 
-        public void RaiseLoaded() { Loaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this }); }
+        public void RaiseLoaded() { Loaded?.Invoke(this, new RoutedEventArgs()); }
 
         /// <summary>Writes a changed value back to the source of a two-way binding on it.</summary>
         protected void PushBinding(string property, object value)
@@ -188,17 +180,13 @@ namespace System.Windows.Threading
     public class DispatcherSynchronizationContext : SynchronizationContext
     {
         public override void Post(SendOrPostCallback d, object state) { Dispatcher.Current.BeginInvoke(() => d(state)); }
-        public override void Send(SendOrPostCallback d, object state) { Dispatcher.Current.Invoke(() => d(state)); }
         public override SynchronizationContext CreateCopy() { return this; }
     }
 }
 
 namespace System.Windows.Input
 {
-    public class MouseButtonEventArgs : RoutedEventArgs
-    {
-        public bool Handled { get; set; }
-    }
+    public class MouseButtonEventArgs : RoutedEventArgs { }
 
     public delegate void MouseButtonEventHandler(object sender, MouseButtonEventArgs e);
 }
