@@ -9,7 +9,7 @@ namespace MapClient.Tests
     public class SearchTests
     {
         /// <summary>Area by map drag over Idaho and Nevada, keyword by typing and adding.</summary>
-        public static void Choose(Session s, string keyword)
+        internal static void Choose(Session s, string keyword)
         {
             s.Run("click cbSelectArea", "click rbMap", "drag mapDG 45 -121 38 -110", "type tboTypeKeyword " + keyword, "click btnAddkeyword");
         }
