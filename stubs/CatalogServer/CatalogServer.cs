@@ -39,11 +39,8 @@ namespace CatalogServer
             app.MapGet("/getcatalogservice.php", (HttpRequest r) => Xml(SearchCatalog(series, r.Query)));
             app.MapGet("/getservice.php", (HttpRequest r) =>
             {
-                var s = series.FirstOrDefault(x => x["location"] == r.Query["site"] && x["VarCode"] == r.Query["variable"]);
-                if (s == null) return Results.NotFound("No series " + r.Query["site"] + " " + r.Query["variable"]);
-                DateTime begin = DateTime.Parse(r.Query["startdate"], Us), end = DateTime.Parse(r.Query["enddate"], Us).AddDays(1);
-                return Xml(new XElement(WaterML + "timeSeriesResponse", new XAttribute(XNamespace.Xmlns + "xsi", Xsi),
-                    TimeSeries(s, values, begin, end)));
+                try { return Xml(ValuesResponse(series, values, r.Query["site"], r.Query["variable"], r.Query["startdate"], r.Query["enddate"])); }
+                catch (ArgumentException ex) { return Results.NotFound(ex.Message); }
             });
             app.MapGet("/survey_vars.php", (HttpRequest r) =>
             {
@@ -121,6 +118,24 @@ namespace CatalogServer
                 new XElement(WaterML + "sampleMedium", s["samplemedium"]),
                 new XElement(WaterML + "units", s["units"]),
                 new XElement(WaterML + "NoDataValue", s["NoDataValue"]));
+        }
+
+        public static XElement Root(string name, object content)
+        {
+            return new XElement(WaterML + name, new XAttribute(XNamespace.Xmlns + "xsi", Xsi), content);
+        }
+
+        /// <summary>The values of a site's variable in startDate..endDate (days, inclusive; empty: no
+        /// bound) as a WaterML 1.0 timeSeriesResponse; an unknown site or variable is an ArgumentException.</summary>
+        public static XElement ValuesResponse(List<Dictionary<string, string>> series, List<Dictionary<string, string>> values,
+            string location, string variable, string startDate, string endDate)
+        {
+            if (!series.Any(s => s["location"] == location)) throw new ArgumentException("Unknown site " + location);
+            var found = series.FirstOrDefault(s => s["location"] == location && s["VarCode"] == variable);
+            if (found == null) throw new ArgumentException("Unknown variable " + variable + " at site " + location);
+            DateTime begin = string.IsNullOrEmpty(startDate) ? DateTime.MinValue : DateTime.Parse(startDate, Us);
+            DateTime end = string.IsNullOrEmpty(endDate) ? DateTime.MaxValue : DateTime.Parse(endDate, Us).Date.AddDays(1);
+            return Root("timeSeriesResponse", TimeSeries(found, values, begin, end));
         }
 
         /// <summary>The series' values in begin..end (end excluded) as a WaterML 1.0 timeSeries.</summary>

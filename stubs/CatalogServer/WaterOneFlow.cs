@@ -3,7 +3,6 @@
 // data set. An unknown site or variable is a SOAP fault.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
@@ -34,7 +33,7 @@ namespace CatalogServer
                     {
                         case "GetValues":
                         case "GetValuesObject":
-                            result = Values(mine, values, arg("location"), arg("variable"), arg("startDate"), arg("endDate"));
+                            result = Catalog.ValuesResponse(mine, values, arg("location"), arg("variable"), arg("startDate"), arg("endDate"));
                             break;
                         case "GetSiteInfo":
                         case "GetSiteInfoObject":
@@ -67,27 +66,11 @@ namespace CatalogServer
             return Results.Text(envelope.ToString(SaveOptions.DisableFormatting), "text/xml; charset=utf-8", Encoding.UTF8, status);
         }
 
-        private static XElement Root(string name, object content)
-        {
-            return new XElement(Catalog.WaterML + name, new XAttribute(XNamespace.Xmlns + "xsi", Xsi), content);
-        }
-
-        private static XElement Values(List<Dictionary<string, string>> series, List<Dictionary<string, string>> values,
-            string location, string variable, string startDate, string endDate)
-        {
-            if (!series.Any(s => s["location"] == location)) throw new ArgumentException("Unknown site " + location);
-            var found = series.FirstOrDefault(s => s["location"] == location && s["VarCode"] == variable);
-            if (found == null) throw new ArgumentException("Unknown variable " + variable + " at site " + location);
-            DateTime begin = startDate == "" ? DateTime.MinValue : DateTime.Parse(startDate, CultureInfo.InvariantCulture);
-            DateTime end = endDate == "" ? DateTime.MaxValue : DateTime.Parse(endDate, CultureInfo.InvariantCulture).Date.AddDays(1);
-            return Root("timeSeriesResponse", Catalog.TimeSeries(found, values, begin, end));
-        }
-
         /// <summary>The sites with their series catalog; no codes: every site of the network.</summary>
         private static XElement Sites(List<Dictionary<string, string>> series, string[] codes)
         {
             if (codes.Length == 0) codes = series.Select(s => s["location"]).Distinct().ToArray();
-            return Root("sitesResponse", codes.Select(code =>
+            return Catalog.Root("sitesResponse", codes.Select(code =>
             {
                 var atSite = series.Where(s => s["location"] == code).ToList();
                 if (atSite.Count == 0) throw new ArgumentException("Unknown site " + code);
@@ -107,7 +90,7 @@ namespace CatalogServer
         {
             var found = series.Where(s => code == "" || s["VarCode"] == code).GroupBy(s => s["VarCode"]).Select(g => g.First()).ToList();
             if (found.Count == 0) throw new ArgumentException("Unknown variable " + code);
-            return Root("variablesResponse", new XElement(Catalog.WaterML + "variables", found.Select(Catalog.Variable)));
+            return Catalog.Root("variablesResponse", new XElement(Catalog.WaterML + "variables", found.Select(Catalog.Variable)));
         }
     }
 }

@@ -114,14 +114,11 @@ namespace System.Windows.Controls
             {
                 if (isChecked == value) return;
                 isChecked = value;
-                OnToggled();
                 PushBinding("IsChecked", value);
                 var handler = value == true ? Checked : Unchecked;
                 handler?.Invoke(this, new RoutedEventArgs());
             }
         }
-
-        protected virtual void OnToggled() { }
 
         public override void PerformClick()
         {
@@ -138,13 +135,15 @@ namespace System.Windows.Controls
     {
         public string GroupName { get; set; }
 
+        public RadioButton() { Checked += ExcludeSiblings; }
+
         protected override void OnToggle() { IsChecked = true; }
 
         /// <summary>Buttons with one parent and no group name exclude each other.</summary>
-        protected override void OnToggled()
+        private void ExcludeSiblings(object sender, RoutedEventArgs e)
         {
             var panel = Parent as Panel;
-            if (IsChecked != true || panel == null || GroupName != null) return;
+            if (panel == null || GroupName != null) return;
             foreach (var other in panel.Children.OfType<RadioButton>())
                 if (other != this && other.GroupName == null) other.IsChecked = false;
         }

@@ -28,7 +28,7 @@ namespace System.Net
     public class WebClient
     {
         /// <summary>The page's origin, against which relative URIs resolve (the host's argument).</summary>
-        public static Uri PageOrigin = new Uri(Path.GetFullPath("001_map1/web/") , UriKind.Absolute);
+        public static Uri PageOrigin;
 
         private static int pending;
 
