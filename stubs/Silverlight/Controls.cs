@@ -317,17 +317,22 @@ namespace System.Windows.Controls
     public class DataGrid : Control
     {
         private IEnumerable itemsSource;
+        private readonly IList selectedItems;
         public event EventHandler<SelectionChangedEventArgs> SelectionChanged;
 
         public DataGrid()
         {
             var selected = new ObservableCollection<object>();
             selected.CollectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
-            SelectedItems = selected;
+            selectedItems = selected;
         }
 
         public ObservableCollection<DataGridColumn> Columns { get; } = new ObservableCollection<DataGridColumn>();
-        public IList SelectedItems { get; }
+        /// <summary>As in Silverlight, a UI element is the UI thread's: another thread's read throws.</summary>
+        public IList SelectedItems
+        {
+            get { if (!Dispatcher.CheckAccess()) throw new UnauthorizedAccessException("Invalid cross-thread access."); return selectedItems; }
+        }
         public object SelectedItem { get { return SelectedItems.Count > 0 ? SelectedItems[0] : null; } }
 
         /// <summary>Setting a source generates one bound text column per public property of its items.</summary>

@@ -1,5 +1,7 @@
 using System.Collections;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using Xunit;
 
@@ -39,6 +41,8 @@ namespace MapClient.Tests
                 Assert.Contains("content=\"Data Series Selected:1\"", s.Run("show lblSelectedPins"));
                 s.Run("drag mapDG 30 -100 29 -99");
                 Assert.Contains("content=\"No Data Series Selected\"", s.Run("show lblSelectedPins"));
+                s.Run("drag mapDG 43 -117 44 -116");
+                Assert.Contains("content=\"Data Series Selected:1\"", s.Run("show lblSelectedPins"));
                 Assert.Contains("Blue", s.Run("show mapDG"));
                 s.Run("pick dgSeriesList 0,1");
                 Assert.DoesNotContain("Blue", s.Run("show mapDG"));
@@ -86,6 +90,14 @@ namespace MapClient.Tests
                 var progress = (IList)page.GetType().GetField("getTargetSeriesDG", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
                 Assert.Equal("10348000", ((dynamic)progress[0]).Site_Code.Split(':')[1]);
                 Assert.Single(progress);
+                // With the server gone, the failure is reported and the progress window closed.
+                var closed = new TcpListener(IPAddress.Loopback, 0);
+                closed.Start();
+                WebRequest.DefaultWebProxy = new WebProxy("http://" + closed.LocalEndpoint);
+                closed.Stop();
+                string shown = s.Run("click btnDownload", "wait 2");
+                Assert.Contains("MessageBox: Oops! Cant download the data series right now", shown);
+                Assert.Contains("ChildWindow: childwindowTrial closed", shown);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -9,9 +10,9 @@ namespace MapClient.Tests
     public class SearchTests
     {
         /// <summary>Area by map drag over Idaho and Nevada, keyword by typing and adding.</summary>
-        internal static void Choose(Session s, string keyword)
+        internal static void Choose(Session s, string keyword, string drag = "45 -121 38 -110")
         {
-            s.Run("click cbSelectArea", "click rbMap", "drag mapDG 45 -121 38 -110", "type tboTypeKeyword " + keyword, "click btnAddkeyword");
+            s.Run("click cbSelectArea", "click rbMap", "drag mapDG " + drag, "type tboTypeKeyword " + keyword, "click btnAddkeyword");
         }
 
         [Fact]
@@ -110,6 +111,19 @@ namespace MapClient.Tests
                 string map = s.Run("show mapDG");
                 Assert.Contains("layer pinsSeriesFound\n    pin DV:13206000 (DV) at 43.6604,-116.2799 Blue\n    pin DV:10348000 (DV) at 39.5263,-119.8127 Blue", map.Replace("\r", ""));
             }
+            // A drag from the south-east corner, under a culture that writes dates with dots and decimal commas.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var s = new Session())
+                {
+                    Assert.Contains("polygon ID fill=Red stroke=Yellow: 49,-117,04;", s.Run("show mapDG"));
+                    Choose(s, "Discharge", "38 -110 45 -121");
+                    s.Run("click btnRunSearch");
+                    s.WaitFor("lblSearchResult", "Data Series Found:2");
+                }
+            }
+            finally { CultureInfo.DefaultThreadCurrentCulture = null; }
         }
 
         [Fact]

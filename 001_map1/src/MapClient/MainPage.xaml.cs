@@ -140,8 +140,8 @@ namespace map1 {
                         rr.MoveToNextAttribute();
                         string attvalue_lonIda = rr.Value;
                         location_ida = new Location();
-                        location_ida.Latitude = Convert.ToDouble(attvalue_latIda);
-                        location_ida.Longitude = Convert.ToDouble(attvalue_lonIda);
+                        location_ida.Latitude = Convert.ToDouble(attvalue_latIda, CultureInfo.InvariantCulture);
+                        location_ida.Longitude = Convert.ToDouble(attvalue_lonIda, CultureInfo.InvariantCulture);
                         loc_idaho.Add(location_ida);
                     }
                     if ((rr.NodeType == XmlNodeType.Element && rr.Name == "point") && (newmexico == true)) {
@@ -151,8 +151,8 @@ namespace map1 {
                         rr.MoveToNextAttribute();
                         string attvalue_lonNM = rr.Value;
                         location_new = new Location();
-                        location_new.Latitude = Convert.ToDouble(attvalue_latNM);
-                        location_new.Longitude = Convert.ToDouble(attvalue_lonNM);
+                        location_new.Latitude = Convert.ToDouble(attvalue_latNM, CultureInfo.InvariantCulture);
+                        location_new.Longitude = Convert.ToDouble(attvalue_lonNM, CultureInfo.InvariantCulture);
                         loc_newmexico.Add(location_new);
                     }
                     if ((rr.NodeType == XmlNodeType.Element && rr.Name == "point") && (nevada == true)) {
@@ -162,8 +162,8 @@ namespace map1 {
                         rr.MoveToNextAttribute();
                         string attvalue_lonNV = rr.Value;
                         location_neva = new Location();
-                        location_neva.Latitude = Convert.ToDouble(attvalue_latNV);
-                        location_neva.Longitude = Convert.ToDouble(attvalue_lonNV);
+                        location_neva.Latitude = Convert.ToDouble(attvalue_latNV, CultureInfo.InvariantCulture);
+                        location_neva.Longitude = Convert.ToDouble(attvalue_lonNV, CultureInfo.InvariantCulture);
                         loc_nevada.Add(location_neva);
                     }
                 }
@@ -351,11 +351,10 @@ namespace map1 {
                 sb.Append(HttpUtility.UrlEncode(temp.ToString()));
             }
             sb.Append("&beginDate=");
-            // The format string is used with the current culture, so the separator comes from that
-            // culture.
-            sb.Append(HttpUtility.UrlEncode(args.startDate.ToString("MM/dd/yyyy")));
+            // Dates are formatted with the same en-US rules, so the separator is always a slash.
+            sb.Append(HttpUtility.UrlEncode(args.startDate.ToString("MM/dd/yyyy", x)));
             sb.Append("&endDate=");
-            sb.Append(HttpUtility.UrlEncode(args.endDate.ToString("MM/dd/yyyy")));
+            sb.Append(HttpUtility.UrlEncode(args.endDate.ToString("MM/dd/yyyy", x)));
 
             string url = sb.ToString();
 
@@ -798,19 +797,17 @@ namespace map1 {
                                         Location OriginalLocation = pinColor.Location;
                                         double latpin = OriginalLocation.Latitude;
                                         double lonpin = OriginalLocation.Longitude;
-                                        // These comparisons treat the drag start as the north-west
-                                        // corner, so lat1 must be greater than or equal to lat2.
-                                        // The two branches only handle either horizontal
-                                        // direction.
+                                        // The two branches handle either horizontal direction;
+                                        // the latitude test takes either vertical direction.
                                         if (lon1 > lon2) {
-                                            if (lon1 >= lonpin && lon2 <= lonpin && lat1 >= latpin && lat2 <= latpin) {
+                                            if (lon1 >= lonpin && lon2 <= lonpin && Math.Max(lat1, lat2) >= latpin && Math.Min(lat1, lat2) <= latpin) {
                                                 pinColor.Background = new SolidColorBrush(Colors.Orange);
                                                 // Every series at exactly this coordinate is
                                                 // selected, so one pin can select several rows.
                                                 match(latpin, lonpin);
                                             }
                                         } else {
-                                            if (lon1 <= lonpin && lon2 >= lonpin && lat1 >= latpin && lat2 <= latpin) {
+                                            if (lon1 <= lonpin && lon2 >= lonpin && Math.Max(lat1, lat2) >= latpin && Math.Min(lat1, lat2) <= latpin) {
                                                 pinColor.Background = new SolidColorBrush(Colors.Orange);
                                                 match(latpin, lonpin);
                                             }
@@ -885,12 +882,12 @@ namespace map1 {
         }
 
         /// <summary>
-        /// Any empty textbox stops the handler. The loop returns on its first match, so the message
-        /// appears once.
+        /// Any empty or non-numeric textbox stops the handler. The loop returns on its first match,
+        /// so the message appears once.
         /// </summary>
         private void btnManual_Click(object sender, RoutedEventArgs e) {
             var tbs = from t in gridLatLong.Children.OfType<TextBox>()
-                      where string.IsNullOrEmpty(t.Text)
+                      where !double.TryParse(t.Text, out _)
                       select t;
             foreach (TextBox tb in tbs) {
                 MessageBox.Show("Please provide valid data in all Textboxes (Lat & Long)");
@@ -1033,7 +1030,7 @@ namespace map1 {
 
         private void btnRunSearch_Click(object sender, RoutedEventArgs e) {
 
-            if (txtboxALat.Text == "" || txtboxALong.Text == "" || txtboxBLat.Text == "" || txtboxBLong.Text == "") {
+            if (gridLatLong.Children.OfType<TextBox>().Any(t => !double.TryParse(t.Text, out _))) {
                 MessageBox.Show("Hey, you forgot to select the area on Map, its easy, Press Control(Key) and drag a rectangle with left button mouse");
             } else if (lbSelectedKeywords.Items.Count < 1) {
                 tabSearch.SelectedIndex = 2;
@@ -1127,13 +1124,13 @@ namespace map1 {
             // This value is overwritten straight away; only the new rectangle is stored.
             object area = SearchCriterion.areaParameter;
 
-            // Point A gives the western and northern edges and point B the eastern and southern
-            // edges. For example, A (45, -120) and B (40, -110) give x -120..-110 and y 40..45.
+            // Points A and B are opposite corners in either order. For example, A (45, -120) and
+            // B (40, -110), or A (40, -110) and B (45, -120), give x -120..-110 and y 40..45.
             area = new SearchCriteria.AreaRectangle() {
-                xMin = Convert.ToDouble(txtboxALong.Text),
-                xMax = Convert.ToDouble(txtboxBLong.Text),
-                yMin = Convert.ToDouble(txtboxBLat.Text),
-                yMax = Convert.ToDouble(txtboxALat.Text),
+                xMin = Math.Min(Convert.ToDouble(txtboxALong.Text), Convert.ToDouble(txtboxBLong.Text)),
+                xMax = Math.Max(Convert.ToDouble(txtboxALong.Text), Convert.ToDouble(txtboxBLong.Text)),
+                yMin = Math.Min(Convert.ToDouble(txtboxALat.Text), Convert.ToDouble(txtboxBLat.Text)),
+                yMax = Math.Max(Convert.ToDouble(txtboxALat.Text), Convert.ToDouble(txtboxBLat.Text)),
 
             };
             SearchCriterion.areaParameter = area;
@@ -1233,7 +1230,7 @@ namespace map1 {
         /// <summary>
         /// Only bound columns are exported, and a column's binding path must name a public property
         /// of the row. A row whose property is missing gets fewer fields than the header. A
-        /// property value that is null throws.
+        /// property value that is null gives an empty field.
         /// </summary>
         public string ExportDataGrid(bool withHeaders, DataGrid grid) {
             var sb = new StringBuilder();
@@ -1265,7 +1262,7 @@ namespace map1 {
                         var dataMember = item.GetType().GetProperty(bindingValue);
 
                         if (dataMember != null) {
-                            data.Add(FormatCSVField(((dataMember.GetValue(item, null))).ToString()));
+                            data.Add(FormatCSVField(Convert.ToString(dataMember.GetValue(item, null))));
                         }
                     }
                 }
@@ -1282,7 +1279,7 @@ namespace map1 {
             cwT.dgProgressReport.ItemsSource = getTargetSeriesDG;
             cwT.Show();
             if (!bwdownload.IsBusy) {
-                bwdownload.RunWorkerAsync();
+                bwdownload.RunWorkerAsync(dgSeriesList.SelectedItems.Cast<object>().ToList());
             }
         }
 
@@ -1303,15 +1300,16 @@ namespace map1 {
             List<DownloadInfo> listSelectedToDownload = new List<DownloadInfo>();
             List<string> listSelectedSiteCodes = new List<string>();
 
-            // SelectedItems is read from the worker thread in this method.
-            if (dgSeriesList.SelectedItems.Count > 0) {
+            // The grid's selection, copied on the UI thread by btnDownload_Click.
+            IList selectedSeries = (IList)e.Argument;
+            if (selectedSeries.Count > 0) {
                 // DoWork runs on a worker thread, so getTargetSeriesDG is only touched through the
                 // dispatcher. The Clear is queued before each Add that follows, so it runs first.
                 this.Dispatcher.BeginInvoke(delegate {
                     getTargetSeriesDG.Clear();
                 });
 
-                foreach (var item in dgSeriesList.SelectedItems) {
+                foreach (var item in selectedSeries) {
                     SeriesDataCart s = item as SeriesDataCart;
 
                     if (s != null) {
@@ -1400,6 +1398,7 @@ namespace map1 {
 
                 // Read the response into a Stream object and then make a copy so we can do multiple reads from it.
                 var stream1 = CopyStream(response.GetResponseStream());
+                response.Close();
                 StreamReader sr = new System.IO.StreamReader(stream1);
 
                 using (XmlReader rr = XmlReader.Create(sr)) {
@@ -1458,9 +1457,11 @@ namespace map1 {
                     cwT.Close();
                 });
 
-            } catch (Exception) {
+            } catch (Exception ex) {
 
                 this.Dispatcher.BeginInvoke(delegate {
+                    MessageBox.Show("Oops! Cant download the data series right now, Please try again. Error Message: " + ex.Message);
+                    cwT.Close();
                 });
             }
 
@@ -1790,8 +1791,7 @@ namespace map1 {
                 SOAPstr.Append("&rb14=" + HttpUtility.UrlEncode((surveyResponse.RadioButton14)));
                 SOAPstr.Append("&rb15=" + HttpUtility.UrlEncode((surveyResponse.RadioButton15)));
                 HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(SOAPstr.ToString());
-                // The response is received but not read. The thank-you window opens without
-                // waiting for it.
+                // The response is closed unread. The thank-you window opens without waiting for it.
                 httpRequest.BeginGetResponse(new AsyncCallback(GetResult), httpRequest);
 
                 inputSurvey Close = new inputSurvey();
@@ -1801,6 +1801,7 @@ namespace map1 {
         }
         private void GetResult(IAsyncResult asynchronousResult) {
             HttpWebRequest request = (HttpWebRequest)asynchronousResult.AsyncState;
+            request.EndGetResponse(asynchronousResult).Close();
         }
         private void btnHelparea_Click(object sender, RoutedEventArgs e) {
             ChildWindow cw = new help_selectarea();
