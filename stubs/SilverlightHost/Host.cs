@@ -47,7 +47,7 @@ namespace SilverlightHost
 
         public static int Main(string[] args)
         {
-            var host = Start(args.Length > 0 ? args[0] : "001_map1/web/");
+            var host = Start(args.Length > 0 ? args[0] : "map1/web/");
             string line;
             while ((line = Console.ReadLine()) != null)
             {

@@ -47,7 +47,7 @@ namespace MapClient.Tests
         {
             Server.Ensure();
             Console.SetOut(output);
-            Host = Host.Start(Path.Combine(Root, "001_map1/web"));
+            Host = Host.Start(Path.Combine(Root, "map1/web"));
         }
 
         /// <summary>Runs the commands and returns what they printed.</summary>
@@ -76,7 +76,7 @@ namespace MapClient.Tests
         private static string FindRoot()
         {
             var dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "001_map1"))) dir = dir.Parent;
+            while (!Directory.Exists(Path.Combine(dir.FullName, "map1"))) dir = dir.Parent;
             return dir.FullName;
         }
     }
