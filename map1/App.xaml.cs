@@ -73,8 +73,7 @@ namespace map1
         [System.Diagnostics.DebuggerNonUserCode]
         public void InitializeComponent()
         {
-            bool flag = this._contentLoaded;
-            if (!flag)
+            if (!this._contentLoaded)
             {
                 this._contentLoaded = true;
                 Application.LoadComponent(this, new Uri("/MapClient;component/App.xaml", UriKind.Relative));

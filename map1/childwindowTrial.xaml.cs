@@ -33,12 +33,12 @@ namespace map1
 
 		private void OKButton_Click(object sender, RoutedEventArgs e)
 		{
-			this.DialogResult = new bool?(true);
+			this.DialogResult = true;
 		}
 
 		private void CancelButton_Click(object sender, RoutedEventArgs e)
 		{
-			this.DialogResult = new bool?(false);
+			this.DialogResult = false;
 		}
 
 		/// <summary>
@@ -47,8 +47,7 @@ namespace map1
 		[System.Diagnostics.DebuggerNonUserCode]
 		public void InitializeComponent()
 		{
-			bool flag = this._contentLoaded;
-			if (!flag)
+			if (!this._contentLoaded)
 			{
 				this._contentLoaded = true;
 				Application.LoadComponent(this, new Uri("/MapClient;component/childwindows/childwindowTrial.xaml", UriKind.Relative));

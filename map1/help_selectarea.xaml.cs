@@ -24,12 +24,12 @@ namespace map1
 		{
 			// Setting DialogResult closes the child window and hands true back to whoever opened
 			// it.
-			this.DialogResult = new bool?(true);
+			this.DialogResult = true;
 		}
 
 		private void CancelButton_Click(object sender, RoutedEventArgs e)
 		{
-			this.DialogResult = new bool?(false);
+			this.DialogResult = false;
 		}
 
 		/// <summary>
@@ -38,8 +38,7 @@ namespace map1
 		[System.Diagnostics.DebuggerNonUserCode]
 		public void InitializeComponent()
 		{
-			bool flag = this._contentLoaded;
-			if (!flag)
+			if (!this._contentLoaded)
 			{
 				this._contentLoaded = true;
 				Application.LoadComponent(this, new Uri("/MapClient;component/childwindows/help_selectarea.xaml", UriKind.Relative));

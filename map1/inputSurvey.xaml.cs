@@ -30,12 +30,12 @@ namespace map1
 		/// </summary>
 		private void OKButton_Click(object sender, RoutedEventArgs e)
 		{
-			this.DialogResult = new bool?(true);
+			this.DialogResult = true;
 		}
 
 		private void CancelButton_Click(object sender, RoutedEventArgs e)
 		{
-			this.DialogResult = new bool?(false);
+			this.DialogResult = false;
 		}
 
 		/// <summary>
@@ -44,8 +44,7 @@ namespace map1
 		[System.Diagnostics.DebuggerNonUserCode]
 		public void InitializeComponent()
 		{
-			bool flag = this._contentLoaded;
-			if (!flag)
+			if (!this._contentLoaded)
 			{
 				this._contentLoaded = true;
 				Application.LoadComponent(this, new Uri("/MapClient;component/childwindows/inputSurvey.xaml", UriKind.Relative));

@@ -50,8 +50,7 @@ namespace map1
 
 		private void btnCancelSearch_Click(object sender, RoutedEventArgs e)
 		{
-			bool flag = this.BackgroundWorker != null;
-			if (flag)
+			if (this.BackgroundWorker != null)
 			{
 				// Only requests cancellation. The worker must check CancellationPending, and this
 				// throws unless WorkerSupportsCancellation is true.
@@ -62,8 +61,7 @@ namespace map1
 		[System.Diagnostics.DebuggerNonUserCode]
 		public void InitializeComponent()
 		{
-			bool flag = this._contentLoaded;
-			if (!flag)
+			if (!this._contentLoaded)
 			{
 				this._contentLoaded = true;
 				Application.LoadComponent(this, new Uri("/MapClient;component/childwindows/waitForm.xaml", UriKind.Relative));
