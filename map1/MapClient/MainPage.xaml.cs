@@ -777,8 +777,8 @@ namespace map1 {
             } else {
 
                 if (cbEnableSelection.IsChecked == true) {
-                    Location startDragLocation = ((Map)mapDG).ViewportPointToLocation(e.FromViewportPoint);
-                    Location endDragLocation = ((Map)mapDG).ViewportPointToLocation(e.ViewportPoint);
+                    Location startDragLocation = mapDG.ViewportPointToLocation(e.FromViewportPoint);
+                    Location endDragLocation = mapDG.ViewportPointToLocation(e.ViewportPoint);
 
                     double lat1 = startDragLocation.Latitude;
                     double lon1 = startDragLocation.Longitude;
@@ -850,13 +850,13 @@ namespace map1 {
             // plain aerial mode. The cycle runs aerial, aerial with labels, then road.
             switch (eventCount["mapDG_MouseClick"] % 3) {
                 case 0:
-                    ((Map)mapDG).Mode = new RoadMode();
+                    mapDG.Mode = new RoadMode();
                     break;
                 case 1:
-                    ((Map)mapDG).Mode = new AerialMode();
+                    mapDG.Mode = new AerialMode();
                     break;
                 case 2:
-                    ((Map)mapDG).Mode = new AerialMode(true);
+                    mapDG.Mode = new AerialMode(true);
                     break;
             }
             e.Handled = true;
@@ -1385,10 +1385,6 @@ namespace map1 {
 
         private void ReadCback(IAsyncResult asynchronousResult) {
             try {
-                Action action1 = null;
-
-                Action action2 = null;
-
                 var readResultSeries = new List<readResult>();
 
                 var readResultSeriesIndex = new List<readresultIndex>();
@@ -1406,15 +1402,13 @@ namespace map1 {
                         if (rr.NodeType == XmlNodeType.Element) {
                             if ((rr.Name == "timeSeriesResponse")) {
                                 readResultSeries = readFinalResult(rr);
-                                // The delegate is created on the first match and reused after
-                                // that. Each posted delegate reads readResultSeries when it runs
-                                // on the UI thread, which is the list most recently assigned to
-                                // it.
-                                this.Dispatcher.BeginInvoke(action1 ?? (action1 = delegate {
+                                // Each posted delegate reads readResultSeries when it runs on
+                                // the UI thread, which is the list most recently assigned to it.
+                                this.Dispatcher.BeginInvoke(delegate {
                                     foreach (readResult r in readResultSeries) {
                                         readresultDG.Add(r);
                                     }
-                                }));
+                                });
                             }
                         }
                     }
@@ -1432,11 +1426,11 @@ namespace map1 {
                         if (xr.Name == "timeSeriesResponse") {
                             readResultSeriesIndex = readFinalResultIndex(xr);
 
-                            this.Dispatcher.BeginInvoke(action2 ?? (action2 = delegate {
+                            this.Dispatcher.BeginInvoke(delegate {
                                 foreach (readresultIndex r in readResultSeriesIndex) {
                                     readresultDGIndex.Add(r);
                                 }
-                            }));
+                            });
                         }
                     }
                 }
